@@ -2314,6 +2314,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         private bool IsHalfByLength(string target)
         {
             //半角
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
             return (target.Length == System.Text.Encoding.GetEncoding("shift_jis").GetByteCount(target));
         }
 

@@ -391,14 +391,11 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             if (InputDataDic != null)
             {
                 // InputDataDic is the caller's dictionary and OutputDataDic may already be held by
-                // a caller through GetOutputData. Clearing them here empties those objects for the
-                // caller as well.
-                InputDataDic.Clear();
+                // a caller through GetOutputData, so only the references are dropped here.
                 InputDataDic = null;
             }
             if (OutputDataDic != null)
             {
-                OutputDataDic.Clear();
                 OutputDataDic = null;
             }
             //2012/03/28 クラス内で出力データ（Dictionary）を新規に生成して

@@ -322,6 +322,33 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg.Tests
         }
 
         /// <summary>
+        /// ユニットを読込・設定し、出力データだけを返す（ユニットは回収できる）
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static Dictionary<string, List<string>> SetAndDropUnit(Dictionary<string, List<string>> input)
+        {
+            PosiUnitDataFXV unit = Load(input);
+            unit.SetPosiData(A1, 2, new PosiPosiDataFXV(1, 2, 3, 0, 4000, 99, 5000));
+            return unit.GetOutputData();
+        }
+
+        /// <summary>
+        /// ユニットが回収されても、呼出し側の入力データと出力データは残る
+        /// </summary>
+        [Fact]
+        public void SetPosiData_DataOutlivesUnit()
+        {
+            Dictionary<string, List<string>> input = MakeInput();
+            Dictionary<string, List<string>> output = SetAndDropUnit(input);
+
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+
+            Assert.Equal(MakeInput().Keys, input.Keys);
+            Assert.Equal("4000", output["IN505"][1]);
+        }
+
+        /// <summary>
         /// テーブルスケール系ダイアログからの設定（時定数を反映するときは0も書く）
         /// </summary>
         [Fact]

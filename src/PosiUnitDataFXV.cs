@@ -1781,13 +1781,11 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         /// </summary>
         private void InitOutputData()
         {
-            // This copies only the dictionary, not the lists in it, so each output list is the
-            // same object as the matching input list. Every SetItemData write therefore also
-            // changes what the getters read from InputDataDic, and the Clear in RemoveItem empties
-            // the input list as well. Every SetPosiData overload calls this first, because
-            // SetItemData and RemoveItem work on OutputDataDic and would fail on null before it is
-            // built.
-            OutputDataDic = new Dictionary<string, List<string>>(InputDataDic);
+            // Each list is copied as well, so SetItemData writes and the Clear in RemoveItem touch
+            // only the output, and the getters keep reading the caller's data from InputDataDic.
+            // Every SetPosiData overload calls this first, because SetItemData and RemoveItem work
+            // on OutputDataDic and would fail on null before it is built.
+            OutputDataDic = InputDataDic.ToDictionary(pair => pair.Key, pair => (null == pair.Value) ? null : new List<string>(pair.Value));
         }
 
         /// <summary>
@@ -1800,9 +1798,8 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         {
             InitOutputData();
 
-            // These removals run on the output copy after it is built. Because the lists are
-            // shared, the removed lists are emptied in the input as well, and later unit, digit
-            // and parameter reads on this object get empty or 0.
+            // These removals run on the output copy after it is built; the input keeps its unit,
+            // digit and parameter entries.
             RemoveUnitData();
             RemoveParaUnitData(iAxis);
 

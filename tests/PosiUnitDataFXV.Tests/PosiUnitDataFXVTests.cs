@@ -246,8 +246,9 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg.Tests
 
             unit.SetPosiAiteAxisData(A1, 2, 4);
 
-            Assert.Equal(Axis.SRCH_AXIS4, unit.GetPosiAiteAxisData(A1, 2));
-            Assert.Equal(Axis.SRCH_AXIS4, unit.GetPosiAiteAxisFreeData(A1, 2));
+            Assert.Equal("3", unit.GetOutputData()["IN502"][1]);
+            Assert.Equal(Axis.SRCH_AXIS2, unit.GetPosiAiteAxisData(A1, 2));
+            Assert.Equal(Axis.SRCH_AXIS2, unit.GetPosiAiteAxisFreeData(A1, 2));
             Assert.True(unit.IsAiteAxisData(A1, 2));
         }
 
@@ -306,7 +307,8 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg.Tests
         [Fact]
         public void SetPosiData_PosiSpeedDialog()
         {
-            PosiUnitDataFXV unit = Load(MakeInput());
+            Dictionary<string, List<string>> input = MakeInput();
+            PosiUnitDataFXV unit = Load(input);
 
             unit.SetPosiData(A1, 2, new PosiPosiDataFXV(1, 2, 3, 0, 4000, 99, 5000));
 
@@ -318,6 +320,11 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg.Tests
             Assert.DoesNotContain("IN100", output.Keys);
             Assert.DoesNotContain("IN111", output.Keys);
             Assert.Contains("IN200", output.Keys);
+            //入力データは書き換わらず、単位とパラメータも読める
+            Assert.Equal("-2500", input["IN505"][1]);
+            Assert.Equal(new[] { "mm" }, input["IN19"]);
+            Assert.Equal("mm", unit.GetAddrUnitStrData(A1));
+            Assert.Equal(10, unit.GetParaAcc0Data(A1));
             GC.KeepAlive(unit);
         }
 
@@ -372,10 +379,11 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg.Tests
             PosiUnitDataFXV unit = Load(MakeInput());
 
             unit.SetPosiData(false, A1, 2, 0, 3, 5000);
+            Dictionary<string, List<string>> first = unit.GetOutputData();
             unit.SetPosiData(false, A1, 3, 2, 0, 5000);
 
             Dictionary<string, List<string>> output = unit.GetOutputData();
-            Assert.Equal(new[] { "", "3" }, new[] { output["IN503"][1], output["IN504"][1] });
+            Assert.Equal(new[] { "", "3" }, new[] { first["IN503"][1], first["IN504"][1] });
             Assert.Equal(new[] { "2", "" }, new[] { output["IN503"][2], output["IN504"][2] });
             GC.KeepAlive(unit);
         }

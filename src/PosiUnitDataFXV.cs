@@ -2054,7 +2054,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             double.TryParse(lpszSrcStr, out buff);
 
             //変換データ改変 文字列から軸情報を用いて実際の値に変換 20を移動量に転換する場合は20*10^桁数となる
-            int effectDigit = GetItemEffectDigit(iAxis);
+            int effectDigit = GetItemSpeedEffectDigit(iAxis);
             for (int i = 0; i < effectDigit; i++)
             {
                 buff *= 10;

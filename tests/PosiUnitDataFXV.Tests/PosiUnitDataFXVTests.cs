@@ -466,7 +466,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg.Tests
             Assert.Equal("1.234", unit.ChangeEffectiveDigitStr("1.23456", A1, 1, ref msg));
             Assert.Equal("小数点以下第4位以下を切り捨てました。", msg);
             Assert.True(unit.IsNumericFormat("-12.5"));
-            Assert.Equal(1500.0, unit.ConvBuffValue("1.5", A1, 1));
+            Assert.Equal(150.0, unit.ConvBuffValue("1.5", A1, 1));
         }
 
         /// <summary>

@@ -685,51 +685,51 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             switch (dataType)
             {
                 case DataTypeNum.IN_DATA_TYPE_STRING:
-                    return (object)strData;
+                    return strData;
                 case DataTypeNum.IN_DATA_TYPE_SHORT:
                     {
                         short result = 0;
                         short.TryParse(strData, out result);
-                        return (object)result;
+                        return result;
                     }
                 case DataTypeNum.IN_DATA_TYPE_USHORT:
                     {
                         ushort result = 0;
                         ushort.TryParse(strData, out result);
-                        return (object)result;
+                        return result;
                     }
                 case DataTypeNum.IN_DATA_TYPE_INT:
                     {
                         int result = 0;
                         int.TryParse(strData, out result);
-                        return (object)result;
+                        return result;
                     }
                 case DataTypeNum.IN_DATA_TYPE_UINT:
                     {
                         uint result = 0;
                         uint.TryParse(strData, out result);
-                        return (object)result;
+                        return result;
                     }
                 case DataTypeNum.IN_DATA_TYPE_LONG:
                     {
                         long result = 0;
                         long.TryParse(strData, out result);
-                        return (object)result;
+                        return result;
                     }
                 case DataTypeNum.IN_DATA_TYPE_ULONG:
                     {
                         ulong result = 0;
                         ulong.TryParse(strData, out result);
-                        return (object)result;
+                        return result;
                     }
                 case DataTypeNum.IN_DATA_TYPE_DOUBLE:
                     {
                         double result = 0;
                         double.TryParse(strData, out result);
-                        return (object)result;
+                        return result;
                     }
                 default:
-                    return (object)strData;
+                    return strData;
             }
         }
 
@@ -1248,7 +1248,7 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             // a stored "1" becomes axis enum value 2. It is returned only when the current start
             // condition's type passes IS_CTRL_I2 and the entry is set; otherwise the result is
             // SRCH_ALL_AXIS.
-            if (PosiCommonFXV.IS_CTRL_I2((uint)GetIdToType(ControlIdTable, CtrlTypeTable, (int)GetPosiCtrlData(iAxis, iPosiNo))) &&
+            if (PosiCommonFXV.IS_CTRL_I2(GetIdToType(ControlIdTable, CtrlTypeTable, (int)GetPosiCtrlData(iAxis, iPosiNo))) &&
                 (IsPosiAiteAxisDefault(iAxis, iPosiNo) == false))
             {
                 int data = (int)GetItemData( KeyTypeNum.IN_KEY_AITE_AXIS, DataTypeNum.IN_DATA_TYPE_INT, iAxis, iPosiNo);
@@ -1273,9 +1273,9 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         {
             // This is the same as GetPosiAiteAxisData, but it also accepts condition types that
             // pass IS_CTRL_I3 or IS_CTRL_I4.
-            if (PosiCommonFXV.IS_CTRL_I2((uint)GetIdToType(ControlIdTable, CtrlTypeTable, (int)GetPosiCtrlData(iAxis, iPosiNo))) ||
-                PosiCommonFXV.IS_CTRL_I3((uint)GetIdToType(ControlIdTable, CtrlTypeTable, (int)GetPosiCtrlData(iAxis, iPosiNo))) ||
-                PosiCommonFXV.IS_CTRL_I4((uint)GetIdToType(ControlIdTable, CtrlTypeTable, (int)GetPosiCtrlData(iAxis, iPosiNo))))
+            if (PosiCommonFXV.IS_CTRL_I2(GetIdToType(ControlIdTable, CtrlTypeTable, (int)GetPosiCtrlData(iAxis, iPosiNo))) ||
+                PosiCommonFXV.IS_CTRL_I3(GetIdToType(ControlIdTable, CtrlTypeTable, (int)GetPosiCtrlData(iAxis, iPosiNo))) ||
+                PosiCommonFXV.IS_CTRL_I4(GetIdToType(ControlIdTable, CtrlTypeTable, (int)GetPosiCtrlData(iAxis, iPosiNo))))
             {
                 if (IsPosiAiteAxisDefault(iAxis, iPosiNo) == false)
                 {
@@ -1297,9 +1297,9 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         {
             // This looks only at the condition type, not at whether a partner axis is actually
             // stored.
-            if (PosiCommonFXV.IS_CTRL_I2((uint)GetIdToType(ControlIdTable, CtrlTypeTable, (int)GetPosiCtrlData(iAxis, iPosiNo))) ||
-                PosiCommonFXV.IS_CTRL_I3((uint)GetIdToType(ControlIdTable, CtrlTypeTable, (int)GetPosiCtrlData(iAxis, iPosiNo))) ||
-                PosiCommonFXV.IS_CTRL_I4((uint)GetIdToType(ControlIdTable, CtrlTypeTable, (int)GetPosiCtrlData(iAxis, iPosiNo))))
+            if (PosiCommonFXV.IS_CTRL_I2(GetIdToType(ControlIdTable, CtrlTypeTable, (int)GetPosiCtrlData(iAxis, iPosiNo))) ||
+                PosiCommonFXV.IS_CTRL_I3(GetIdToType(ControlIdTable, CtrlTypeTable, (int)GetPosiCtrlData(iAxis, iPosiNo))) ||
+                PosiCommonFXV.IS_CTRL_I4(GetIdToType(ControlIdTable, CtrlTypeTable, (int)GetPosiCtrlData(iAxis, iPosiNo))))
             {
                 return true;
             }

@@ -938,8 +938,8 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             //ユニット設定値取得
             int unit_set_index = (int)GetItemData(KeyTypeNum.IN_KEY_UNIT_SET,DataTypeNum.IN_DATA_TYPE_INT, iAxis);
             //実効桁数取得
-            int addr_effect_digit = (int)GetItemData(in_key_speed_effect_digit[unit_set_index], DataTypeNum.IN_DATA_TYPE_INT);
-            return addr_effect_digit;
+            int speed_effect_digit = (int)GetItemData(in_key_speed_effect_digit[unit_set_index], DataTypeNum.IN_DATA_TYPE_INT);
+            return speed_effect_digit;
         }
 
         /// <summary>
@@ -2073,10 +2073,10 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         public string GetPosiSpeedDispStrWithoutUnit(PosiCommonFXV.SRCH_AXIS_NO iAxis, int iPosiNo, int dwSpeed)
         {
             //指令速度単位の桁数を取得
-            int dwItemAddrEffectDigit = GetItemSpeedEffectDigit(iAxis);
+            int dwItemSpeedEffectDigit = GetItemSpeedEffectDigit(iAxis);
 
             //指令速度の表示文字列を取得
-            string tmpStr = GetPosiDataStr(dwSpeed, dwItemAddrEffectDigit);
+            string tmpStr = GetPosiDataStr(dwSpeed, dwItemSpeedEffectDigit);
 
             //指令速度単位文字列を取得
             string strSpeed = GetSpeedUnitStrData(iAxis);
@@ -2353,10 +2353,10 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
         public string GetPosiSpeedDispStr(PosiCommonFXV.SRCH_AXIS_NO iAxis, int speed)
         {
             //指令速度単位の桁数を取得
-            int dwItemAddrEffectDigit = GetItemSpeedEffectDigit(iAxis);
+            int dwItemSpeedEffectDigit = GetItemSpeedEffectDigit(iAxis);
 
             //指令速度の表示文字列を取得
-            string tmpStr = GetPosiDataStr(speed, dwItemAddrEffectDigit);
+            string tmpStr = GetPosiDataStr(speed, dwItemSpeedEffectDigit);
 
             //指令速度単位文字列を取得
             string strSpeed = GetSpeedUnitStrData(iAxis);

@@ -2078,9 +2078,6 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg
             //指令速度の表示文字列を取得
             string tmpStr = GetPosiDataStr(dwSpeed, dwItemSpeedEffectDigit);
 
-            //指令速度単位文字列を取得
-            string strSpeed = GetSpeedUnitStrData(iAxis);
-
             return tmpStr;
         }
 

@@ -69,7 +69,6 @@ namespace Example
             {
                 Console.WriteLine("{0} = [{1}]", pair.Key, string.Join(", ", pair.Value));
             }
-            GC.KeepAlive(unit);
         }
     }
 }

@@ -187,7 +187,6 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg.Tests
             Dictionary<string, List<string>> output = unit.GetOutputData();
             Assert.Equal(new[] { "3", "10", "1", "1", "2", "-7", "8", "9", "10", "11", "1", "2", "13", "" },
                          Enumerable.Range(500, 14).Select(key => output["IN" + key][3]));
-            GC.KeepAlive(unit);
         }
 
         /// <summary>
@@ -325,7 +324,6 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg.Tests
             Assert.Equal(new[] { "mm" }, input["IN19"]);
             Assert.Equal("mm", unit.GetAddrUnitStrData(A1));
             Assert.Equal(10, unit.GetParaAcc0Data(A1));
-            GC.KeepAlive(unit);
         }
 
         /// <summary>
@@ -367,7 +365,6 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg.Tests
 
             Dictionary<string, List<string>> output = unit.GetOutputData();
             Assert.Equal(new[] { "0", "3", "5000" }, new[] { output["IN503"][1], output["IN504"][1], output["IN507"][1] });
-            GC.KeepAlive(unit);
         }
 
         /// <summary>
@@ -385,7 +382,6 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg.Tests
             Dictionary<string, List<string>> output = unit.GetOutputData();
             Assert.Equal(new[] { "", "3" }, new[] { first["IN503"][1], first["IN504"][1] });
             Assert.Equal(new[] { "2", "" }, new[] { output["IN503"][2], output["IN504"][2] });
-            GC.KeepAlive(unit);
         }
 
         /// <summary>
@@ -413,7 +409,6 @@ namespace Mileria.GXW3.WorkWindow.Parameter.IntelliParameterDlg.Tests
             Assert.DoesNotContain("IN200", output.Keys);
             Assert.DoesNotContain("IN300", output.Keys);
             Assert.DoesNotContain("IN10", output.Keys);
-            GC.KeepAlive(unit);
         }
 
         /// <summary>
